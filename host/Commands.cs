@@ -65,32 +65,32 @@ public static class Commands
         FieldInfo field = type.GetField(memberName, flags);
         if (field != null)
         {
-            if (args.Length == 0)
-            {
-                Console.WriteLine(Show(field.GetValue(target)));
-            }
-            else
-            {
-                field.SetValue(target, Parse(args[0], field.FieldType));
-            }
-            return true;
+            return Access(args, field.FieldType, () => field.GetValue(target), value => field.SetValue(target, value));
         }
 
         PropertyInfo property = type.GetProperty(memberName, flags);
         if (property != null)
         {
-            if (args.Length == 0)
-            {
-                Console.WriteLine(Show(property.GetValue(target)));
-            }
-            else
-            {
-                property.SetValue(target, Parse(args[0], property.PropertyType));
-            }
-            return true;
+            return Access(args, property.PropertyType, () => property.GetValue(target), value => property.SetValue(target, value));
         }
 
         return false;
+    }
+
+    /// <summary>
+    /// Prints a field or property without arguments; sets it from the first one otherwise.
+    /// </summary>
+    static bool Access(string[] args, Type valueType, Func<object> get, Action<object> set)
+    {
+        if (args.Length == 0)
+        {
+            Console.WriteLine(Show(get()));
+        }
+        else
+        {
+            set(Parse(args[0], valueType));
+        }
+        return true;
     }
 
     static Type FindType(string className)

@@ -78,9 +78,10 @@ namespace UnityEngine
         {
             timeMilliseconds += frameMilliseconds;
 
-            foreach (MonoBehaviour behaviour in starting.ToArray())
+            MonoBehaviour[] toStart = starting.ToArray();
+            starting.Clear();
+            foreach (MonoBehaviour behaviour in toStart)
             {
-                starting.Remove(behaviour);
                 if (!behaviour.destroyed)
                 {
                     Send(behaviour, "Start");
