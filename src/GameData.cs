@@ -170,9 +170,9 @@ public class GameData : MonoBehaviour
 
         Dictionary<string, System.Object> dict = new Dictionary<string, System.Object>();
         dict.Add(Language.logoID, logoID);
-        dict.Add(Language.logoStatus, Language.statusClosed);
-        dict.Add(Language.logoHint1Status, Language.statusClosed);
-        dict.Add(Language.logoHint2Status, Language.statusClosed);
+        dict.Add(Language.logoStatus, string.IsNullOrEmpty(logoStatus) ? Language.statusClosed : logoStatus);
+        dict.Add(Language.logoHint1Status, string.IsNullOrEmpty(logoHint1Status) ? Language.statusClosed : logoHint1Status);
+        dict.Add(Language.logoHint2Status, string.IsNullOrEmpty(logoHint2Status) ? Language.statusClosed : logoHint2Status);
         dict.Add(Language.logoLetters, logoLetters);
         dict.Add(Language.logoSuggestionLetters, logoSuggestionLetters);
         dict.Add(Language.logoDataVersion, logoDataVersion);

@@ -92,6 +92,11 @@ public class QuestionTests : GameTest
         Assert.Equal("Closed", saved.GetLogoHintStatus("1_1_1", 1));
         Assert.Equal("Open", saved.GetLogoHintStatus("1_1_1", 2));
         Assert.Equal(0, saved.GetHint());
+
+        saved.SetLogoStatus("1_1_2", "Open");
+        saved.SetLogoHintStatus("1_2_1", "Open", 1);
+        Assert.True(saved.LogoOpen(2));
+        Assert.Equal("Open", saved.GetLogoHintStatus("1_2_1", 1));
     }
 
     [Fact]
