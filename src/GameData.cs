@@ -714,10 +714,6 @@ public class GameData : MonoBehaviour
         {
             text = "à";
         }
-        else
-        {
-            text = text;
-        }
 
         return text;
     }
