@@ -34,7 +34,7 @@ public class Language : MonoBehaviour
     public static string textLoading = "Loading";
 
     public static string textCheckHintTitle = "Gain: 10 Coin";
-    public static string textCheckHintTitle_NotEnoghCoins = "Not Enough Coins!";
+    public static string textCheckHintTitle_NotEnoughCoins = "Not Enough Coins!";
     /// <summary>
     /// The \n forces a line break in the UI text.
     /// </summary>
@@ -274,14 +274,11 @@ public class Language : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// The property name differs in spelling from the field it returns; rename both together.
-    /// </summary>
     public string TextCheckHintTitle_NotEnoughCoins
     {
         get
         {
-            return textCheckHintTitle_NotEnoghCoins;
+            return textCheckHintTitle_NotEnoughCoins;
         }
     }
 
