@@ -199,8 +199,7 @@ public class LevelLoader : MonoBehaviour
                     }
                     else
                     {
-                        string individual = individuals[i];
-                        logoTexts.Add(GameData.instance.specialCharacterMapping(individual));
+                        logoTexts.Add(GameData.instance.specialCharacterMapping(individuals[i]));
                     }                    
                 }
             } 
